@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using BepInEx.Logging;
 using Menu.Remix.MixedUI;
 using UnityEngine;
